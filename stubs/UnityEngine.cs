@@ -83,7 +83,6 @@ namespace UnityEngine
 		public static void print(object message) { Debug.Log(message); }
 	}
 
-	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public class RequireComponent : Attribute
 	{
 		internal readonly Type type;
@@ -160,7 +159,7 @@ namespace UnityEngine
 		public Vector2 mousePosition;
 	}
 
-	public enum TextAnchor { UpperLeft, MiddleCenter }
+	public enum TextAnchor { MiddleCenter }
 
 	public class GUIStyle
 	{
