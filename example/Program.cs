@@ -42,10 +42,7 @@ public static class Program
 				Event.current = new Event { mousePosition = new Vector2(float.Parse(xy[0]), float.Parse(xy[1])) };
 			}
 			else
-			{
-				foreach (GameObject obj in objects.ToArray())
-					obj.SendMessage(parts[0], parts.Length > 1 ? int.Parse(parts[1]) : null);
-			}
+				Send(parts[0], parts.Length > 1 ? int.Parse(parts[1]) : null);
 			Frame();
 			Event.current = null;
 		}
@@ -81,11 +78,11 @@ public static class Program
 		Send("Start");
 	}
 
-	static void Send(string message)
+	static void Send(string message, object value = null)
 	{
 		foreach (GameObject obj in objects.ToArray())
 			if (obj.activeSelf)
-				obj.SendMessage(message);
+				obj.SendMessage(message, value);
 	}
 
 	/// <summary>Runs a frame, loads the scene that LoadLevel asked for in it, and prints the line.</summary>
