@@ -13,12 +13,12 @@ public class ChooseAircraft : MonoBehaviour, IRewardedVideoAdListener {
 	/// <summary>
 	/// Stays within 1 to 3; Next and Back wrap around, so 3 goes to 1 and 1 goes to 3.
 	/// </summary>
-	private int p;
+	private int selectedPlane;
 
 	private string appKey = "YOUR_APPODEAL_APP_KEY";
 
 	void Start() {
-		p = 2;
+		selectedPlane = 2;
 		// Reset to 1 on every visit; only a finished rewarded view sets it to 2.
 		PlayerPrefs.SetInt("video",1);
 
@@ -35,32 +35,32 @@ public class ChooseAircraft : MonoBehaviour, IRewardedVideoAdListener {
 	}
 
 	void Next(){
-		if (p == 1) {
-			p = p + 1;
-			Debug.Log (p);
+		if (selectedPlane == 1) {
+			selectedPlane = selectedPlane + 1;
+			Debug.Log (selectedPlane);
 		}
-		else if (p == 2) {
-			p = p + 1;
-			Debug.Log (p);
+		else if (selectedPlane == 2) {
+			selectedPlane = selectedPlane + 1;
+			Debug.Log (selectedPlane);
 		}
-		else if (p == 3) {
-			p = 1;
-			Debug.Log (p);
+		else if (selectedPlane == 3) {
+			selectedPlane = 1;
+			Debug.Log (selectedPlane);
 		}
 	}
 
 	void Back(){
-		if (p == 1) {
-			p = 3;
-			Debug.Log (p);
+		if (selectedPlane == 1) {
+			selectedPlane = 3;
+			Debug.Log (selectedPlane);
 		}
-		else if (p == 2) {
-			p = 1;
-			Debug.Log (p);
+		else if (selectedPlane == 2) {
+			selectedPlane = 1;
+			Debug.Log (selectedPlane);
 		}
-		else if (p == 3) {
-			p = 2;
-			Debug.Log (p);
+		else if (selectedPlane == 3) {
+			selectedPlane = 2;
+			Debug.Log (selectedPlane);
 		}
 	}
 
@@ -87,19 +87,19 @@ public class ChooseAircraft : MonoBehaviour, IRewardedVideoAdListener {
 	/// </summary>
 	void Update(){
 
-		if (p == 1) {
+		if (selectedPlane == 1) {
 			plane1.SetActive (true);
 			plane2.SetActive (false);
 			plane3.SetActive (false);
 			PlayerPrefs.SetInt ("Plane",1);
 		}
-		if (p == 2) {
+		if (selectedPlane == 2) {
 			plane1.SetActive (false);
 			plane2.SetActive (true);
 			plane3.SetActive (false);
 			PlayerPrefs.SetInt ("Plane",2);
 		}
-		if (p == 3) {
+		if (selectedPlane == 3) {
 			plane1.SetActive (false);
 			plane2.SetActive (false);
 			plane3.SetActive (true);
