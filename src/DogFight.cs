@@ -38,6 +38,6 @@ public class Dogfight : MonoBehaviour {
 		// This changes the label style of the active skin, so it also affects labels drawn later
 		// with that skin.
 		GUI.skin.label.alignment = TextAnchor.MiddleCenter;
-		GUI.Label(new Rect(0, (int) Screen.height - 90, (int)Screen.width, 50), "");
+		GUI.Label(new Rect(0, Screen.height - 90, Screen.width, 50), "");
 	}
 }
