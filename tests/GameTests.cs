@@ -5,9 +5,9 @@ using UnityEngine;
 using Xunit;
 
 // One class, so the tests run one at a time: the engine's state is static.
-public class JobTests
+public class GameTests
 {
-	public JobTests() { PlayerPrefs.DeleteAll(); }
+	public GameTests() { PlayerPrefs.DeleteAll(); }
 
 	/// <summary>Runs the example with the words a user types and returns what it printed.</summary>
 	static string[] Run(params string[] words)
